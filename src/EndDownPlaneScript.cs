@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public partial class EndDownPlaneScript : MonoBehaviour {
+    public EndDownPlaneScript() { 
+        start = true;
+    }
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Placed once at y = -100 after 51 s, then turned 50 degrees per second about Y.
+		if (Time.timeSinceLevelLoad>51f) {
+			if (start) {
+				transform.position = new Vector3(0f, -100f, 0f);
+				start=false;
+			}
+			float angle = 50.0f*Time.deltaTime;
+			transform.Rotate(0f,angle, 0);
+		}
+	}
+}
