@@ -1,0 +1,5 @@
+public partial class AiIsBackScript {
+	public float moveRadius, offsetZ;
+	public int timeLine;
+	public float moveAngle;
+}

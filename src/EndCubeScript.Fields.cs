@@ -1,0 +1,3 @@
+public partial class EndCubeScript {
+	public bool start;
+}

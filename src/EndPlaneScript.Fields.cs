@@ -1,0 +1,3 @@
+public partial class EndPlaneScript {
+	public bool start;
+}

@@ -1,0 +1,3 @@
+public partial class EndUpPlaneScript {
+	public bool start;
+}
