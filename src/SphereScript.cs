@@ -36,11 +36,11 @@ public partial class SphereScript : MonoBehaviour {
 	{
 		Vector3 position = new Vector3(Random.Range(-xClipMax.x, xClipMax.x), Random.Range(-yClipMax.y, yClipMax.y), startZ);
 		
-		// zClip is the nearer depth at which this star's x or y leaves the frustum, so it recycles
-		// on exiting the view.
+		// zClip is the farther depth at which this star's x or y leaves the frustum, the first one
+		// it reaches flying toward the camera, so it recycles on exiting the view.
 		Vector3 XClip = xClipMax * (Mathf.Abs(position.x) / xClipMax.x);
 		Vector3 YClip = yClipMax * (Mathf.Abs(position.y) / yClipMax.y);
-		if(XClip.z < YClip.z)
+		if(XClip.z > YClip.z)
 			zClip = XClip.z;
 		else
 			zClip = YClip.z;

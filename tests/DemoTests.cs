@@ -61,4 +61,41 @@ public class DemoTests {
 		RunTo(45f);
 		Assert.All(cards, c => Assert.Equal(-10000f, Find(c).position.y));
 	}
+
+	static void AssertInView(Vector3 p) {
+		float tanY = Mathf.Tan(30f * Mathf.Deg2Rad), tanX = tanY * 16f / 9f;
+		Assert.InRange(p.z, 0f, SphereScript.startZ);
+		Assert.InRange(Math.Abs(p.x), 0f, p.z * tanX + 1e-3f);
+		Assert.InRange(Math.Abs(p.y), 0f, p.z * tanY + 1e-3f);
+	}
+
+	[Fact]
+	public void StarFieldFliesRecyclesEmptiesAndIsDestroyed() {
+		Demo.Build();
+		Demo.Step(KeyCode.None);
+		Transform[] stars = GameObject.scene.Where(Demo.IsStar).Select(g => g.transform).ToArray();
+		Assert.Equal(1000, stars.Length);
+		Assert.All(stars, s => AssertInView(s.position));
+
+		int recycled = 0;
+		for (int frame = 0; frame < 60; frame++) {
+			Vector3[] before = stars.Select(s => s.position).ToArray();
+			Demo.Step(KeyCode.None);
+			for (int i = 0; i < stars.Length; i++) {
+				Vector3 p = stars[i].position;
+				if (p.z == SphereScript.startZ) {
+					recycled++;
+					AssertInView(p);
+				} else
+					Assert.Equal(before[i].z - 20f / 60f, p.z, 1e-3f);
+			}
+		}
+		Assert.True(recycled > 0);
+
+		RunTo(45f);
+		Assert.All(stars, s => Assert.Equal(-10000f, s.position.y));
+		Assert.Equal(1000, GameObject.scene.Count(Demo.IsStar));
+		RunTo(50.5f);
+		Assert.Equal(0, GameObject.scene.Count(Demo.IsStar));
+	}
 }
