@@ -98,4 +98,24 @@ public class DemoTests {
 		RunTo(50.5f);
 		Assert.Equal(0, GameObject.scene.Count(Demo.IsStar));
 	}
+
+	[Fact]
+	public void CameraGlidesOverTheGroundThenReturnsToTheOrigin() {
+		Demo.Build();
+		RunTo(40f);
+		Transform camera = Find("Main Camera");
+		Assert.Equal(new Vector3(0f, 0f, 0f), camera.position);
+		float[] ground = new float[2];
+		for (int i = 0; i < 2; i++) {
+			float at = 42f + 4f * i;
+			RunTo(at);
+			ground[i] = Terrain.activeTerrain.SampleHeight(camera.position);
+			Assert.Equal(ground[i] + 1010f, camera.position.y);
+			Assert.Equal(40f * (at - 40f), camera.position.z, 0.01f);
+			Assert.Equal(Mathf.Sin(Time.time * 1.25f) * 60f, camera.position.x);
+		}
+		Assert.NotEqual(ground[0], ground[1]);
+		RunTo(52f);
+		Assert.Equal(new Vector3(0f, 0f, 0f), camera.position);
+	}
 }
