@@ -118,4 +118,27 @@ public class DemoTests {
 		RunTo(52f);
 		Assert.Equal(new Vector3(0f, 0f, 0f), camera.position);
 	}
+
+	[Fact]
+	public void ClosingSceneTakesItsPlacesAt51SecondsAndMoves() {
+		string[] names = { "EndCube", "EndPlane", "EndUpPlane", "EndDownPlane" };
+		Demo.Build();
+		RunTo(51f);
+		Assert.All(names, n => Assert.Equal((new Vector3(0f, 0f, 0f), Quaternion.identity), (Find(n).position, Find(n).rotation)));
+		Demo.Step(KeyCode.None);
+		Assert.Equal(new Vector3(0f, 0f, 3.6f), Find("EndCube").position);
+		Assert.Equal(new Vector3(0f, -3.5f + 0.3f / 60f, 1.75f), Find("EndPlane").position);
+		Assert.Equal(new Vector3(0f, 100f, 0f), Find("EndUpPlane").position);
+		Assert.Equal(new Vector3(0f, -100f, 0f), Find("EndDownPlane").position);
+
+		RunTo(60f);
+		Assert.Equal(-3.5f + 0.3f * 9f, Find("EndPlane").position.y, 0.01f);
+		RunTo(70f);
+		Assert.Equal(1.875f, Find("EndPlane").position.y);
+		Quaternion up = Find("EndUpPlane").rotation, down = Find("EndDownPlane").rotation;
+		Assert.Equal((0f, 0f, up.w), (up.x, up.z, down.w));
+		Assert.Equal(-Mathf.Sin(50f * 19f / 2f * Mathf.Deg2Rad), up.y, 1e-3f);
+		Assert.Equal(-up.y, down.y, 1e-6f);
+		Assert.NotEqual(Quaternion.identity, Find("EndCube").rotation);
+	}
 }
