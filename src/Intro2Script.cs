@@ -29,7 +29,7 @@ public partial class Intro2Script : MonoBehaviour {
 		if (timeLine == 0) {
 			pos.z-= 40*dt;
 			// Spins 600 degrees per second about Y only while flying in.
-			transform.Rotate(0,600*dt*1,0);
+			transform.Rotate(0,600*dt,0);
 			if (pos.z <= offsetZ) {
 				pos.z=offsetZ;
 				timeLine =1;

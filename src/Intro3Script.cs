@@ -28,7 +28,7 @@ public partial class Intro3Script : MonoBehaviour {
 		//Comin
 		if (timeLine == 0) {
 			// Spins 590 degrees per second about Z only while flying in.
-			transform.Rotate(0,0,590*dt*1);
+			transform.Rotate(0,0,590*dt);
 			pos.z-= 40*dt;
 			if (pos.z <= offsetZ) {
 				pos.z=offsetZ;
