@@ -14,7 +14,7 @@ public partial class MainScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		for (int i = 0; i != 1000; ++i) {
+		for (int i = 0; i != stars.Length; ++i) {
 			stars[i] = (Transform)Instantiate(Star, new Vector3(0f, 0f, -1f), Quaternion.identity);
 		}
 	}
@@ -24,7 +24,7 @@ public partial class MainScript : MonoBehaviour {
 		// Destroys all 1000 stars once at 50 s; starDestroyer stops a second pass on destroyed
 		// objects.
 		if (Time.timeSinceLevelLoad > 50f && starDestroyer) {
-			for (int i = 0; i != 1000; ++i) {
+			for (int i = 0; i != stars.Length; ++i) {
 				Destroy(stars[i].gameObject);
 			}
 			starDestroyer = false;
